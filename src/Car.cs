@@ -3,6 +3,9 @@ using UnityEngine;
 public partial class Car : MonoBehaviour
 {
     public float motorTorque = 100;
+    public Transform centreOfMass, wheelLeftFront, wheelRightFront, wheelLeftBack, wheelRightBack;
+    public WheelCollider wheelColliderLeftFront, wheelColliderRightFront, wheelColliderLeftBack, wheelColliderRightBack;
+    Rigidbody _rigidbody;
     // Start is called before the first frame update
     void Start()
     {

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class GameManager : MonoBehaviour
 {
+    public GameObject[] cars;
+    public int carNumber;
     // Start is called before the first frame update
     void Start()
     {
