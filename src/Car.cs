@@ -31,7 +31,7 @@ public partial class Car : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.R))
         {
             // Only position is reset; rotation and velocity are kept.
-            transform.position = new Vector3(0, 0, 0);
+            transform.position = Vector3.zero;
         }
 
         Vector3 p = Vector3.zero;
